@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DriveManager
+{
+    public partial class App : Application
+    {
+    }
+}
