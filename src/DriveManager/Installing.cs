@@ -130,10 +130,16 @@ namespace DriveManager
                 // Summed across all .inf files.
                 totalInstall += driverInstall.ProgressTotal;
                 successInstall += driverInstall.ProgressIndex;
+                // For example, 7 total and 5 successful leaves 2 failures. Set before the last
+                // progress update, which opens the finish page that shows them.
+                MainWindow.failureNum = totalInstall - successInstall;
+                MainWindow.successNum = successInstall;
 
+                // Number of files finished, so the last one brings the bar to its maximum.
+                int finished = k + 1;
                 jindu.Dispatcher.BeginInvoke(new ThreadStart(() =>
                 {
-                    jindu.Value = k;
+                    jindu.Value = finished;
                 }));
 
 
@@ -142,9 +148,6 @@ namespace DriveManager
                     installDriverName.Content = string.Format("正在安装：{0}...", driverInstall.DriverName);
                 }));
             }
-            // For example, 7 total and 5 successful leaves 2 failures.
-            MainWindow.failureNum = totalInstall - successInstall;
-            MainWindow.successNum = successInstall;
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace DriveManager
         public UninstallFinish()
         {
             InitializeComponent();
+            result.Content = string.Format("安装成功：{0}，安装失败：{1}", MainWindow.successNum, MainWindow.failureNum);
         }
 
         private void finish_Click(object sender, RoutedEventArgs e)
