@@ -115,14 +115,15 @@ namespace DriveManager
                 string message = p.StandardOutput.ReadToEnd().Trim();
                 Console.WriteLine(message);
                 // Expects the driver name on the first line and its type name on the second. The
-                // second-to-last line is the total count and the last is the success count.
+                // second-to-last line is the total count and the last is the success count, each
+                // the number after its label's colon, as in "Added driver packages:  1".
                 string[] s = message.Split(new[] { "\r\n" }, StringSplitOptions.None);
                 DriverInstallEntity driverInstall = new()
                 {
                     DriverName = s[0],
                     DriverTypeName = s[1],
-                    ProgressIndex = System.Convert.ToDouble(s[s.Length - 1]),
-                    ProgressTotal = System.Convert.ToDouble(s[s.Length - 2])
+                    ProgressIndex = System.Convert.ToDouble(s[s.Length - 1].Split(':')[^1]),
+                    ProgressTotal = System.Convert.ToDouble(s[s.Length - 2].Split(':')[^1])
                 };
                 p.WaitForExit();
                 p.Close();
