@@ -24,14 +24,14 @@ namespace DriveManager
         /// <summary>
         /// Relative path, so it resolves against the process working directory.
         /// </summary>
-        String driversDirector = @"Drivers\";
-        string[] driverType;
+        String driversDirectory = @"Drivers\";
+        string[] driverFiles;
 
         /// <summary>
         /// Number of .inf files found. It is both the progress bar maximum and the divisor for the
         /// percentage.
         /// </summary>
-        int dirNumber;
+        int driverNumber;
 
         double successInstall;
         double totalInstall;
@@ -96,7 +96,7 @@ namespace DriveManager
         /// </summary>
         void Install()
         {
-            for (int k = 0; k < driverType.Length; k++)
+            for (int k = 0; k < driverFiles.Length; k++)
             {
                 Process p = new Process();
                 p.StartInfo.CreateNoWindow = true; // 隐藏黑窗口
@@ -108,7 +108,7 @@ namespace DriveManager
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.Verb = "runas";
                 // The path is quoted so folders with spaces stay a single argument.
-                p.StartInfo.Arguments = string.Format(@"/add-driver ""{0}"" /subdirs /install", driverType[k]);
+                p.StartInfo.Arguments = string.Format(@"/add-driver ""{0}"" /subdirs /install", driverFiles[k]);
                 p.Start();
                 // Output is read to the end before WaitForExit, so a full output pipe cannot block
                 // both processes.
@@ -156,20 +156,20 @@ namespace DriveManager
         /// </summary>
         void ReadDriverNumber()
         {
-            var files2 = SearchInf(driversDirector, new string[] { "*.inf" });
+            var files = SearchInf(driversDirectory, new string[] { "*.inf" });
             // With no .inf files, the installer warns and exits with code 0.
-            if (files2.Count < 1)
+            if (files.Count < 1)
             {
                 MessageBox.Show(@"安装文件缺失，请重新下载安装包", "警告", MessageBoxButton.OK, MessageBoxImage.Hand);
                 Environment.Exit(0);
             }
-            driverType = files2.ToArray();
+            driverFiles = files.ToArray();
 
-            dirNumber = driverType.Length;
+            driverNumber = driverFiles.Length;
            
             jindu.Dispatcher.BeginInvoke(new ThreadStart(() =>
             {
-                jindu.Maximum = dirNumber; // 修改进度条的值
+                jindu.Maximum = driverNumber; // 修改进度条的值
             }));
         }
 
@@ -193,10 +193,10 @@ namespace DriveManager
         private void ProgressBar_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             // Example: a value of 3 with 12 files shows 25.
-            percentText.Content = Convert.ToInt32(e.NewValue / dirNumber * 100);
+            percentText.Content = Convert.ToInt32(e.NewValue / driverNumber * 100);
             // Reaching the maximum stops the page rotation and moves the main frame to the finish
             // page.
-            if (e.NewValue >= dirNumber)
+            if (e.NewValue >= driverNumber)
             {
                 running = false;
                 Window parentWindow = Window.GetWindow(this);
@@ -209,20 +209,20 @@ namespace DriveManager
         /// 搜索INF函数
         /// </summary>
         /// <param name="directory"></param>
-        /// <param name="parttners"></param>
+        /// <param name="patterns"></param>
         /// <returns></returns>
-        private List<string> SearchInf(string directory, string[] parttners)
+        private List<string> SearchInf(string directory, string[] patterns)
         {
             try
             {
                 List<string> result = new List<string>();
 
                 //搜索当前目录下所有指定后缀名的文件
-                foreach (string parttner in parttners)
+                foreach (string pattern in patterns)
                 {
                     // Files in the current folder come before those in its subfolders, searched
                     // depth first.
-                    foreach (string file in Directory.GetFiles(directory, parttner))
+                    foreach (string file in Directory.GetFiles(directory, pattern))
                     {
                         result.Add(file);
                     }
@@ -231,7 +231,7 @@ namespace DriveManager
                 //使用递归方法搜索所有子目录
                 foreach (string children in Directory.GetDirectories(directory))
                 {
-                    result.AddRange(SearchInf(children, parttners));
+                    result.AddRange(SearchInf(children, patterns));
                 }
 
                 return result;
