@@ -37,19 +37,19 @@ namespace DriveManager
         double totalInstall;
         double failInstall;
 
-        Thread thread;
-        Thread thread2;
+        Thread rotationThread;
+        Thread installThread;
 
         public Installing()
         {
             InitializeComponent();
-            var _transitionInfo = new ModernWpf.Media.Animation.SlideNavigationTransitionInfo
+            var transitionInfo = new ModernWpf.Media.Animation.SlideNavigationTransitionInfo
             {
                 Effect = ModernWpf.Media.Animation.SlideNavigationTransitionEffect.FromRight
             };
             // Alternates the two info pages every five seconds until running is false. Both
             // threads are foreground threads, so the process stays alive while they run.
-            thread = new Thread(new ThreadStart(() => {
+            rotationThread = new Thread(new ThreadStart(() => {
                 while (true)
                 {
                     if (!running) // 检查线程是否应该继续运行
@@ -59,13 +59,13 @@ namespace DriveManager
                     // threads goes through the dispatcher.
                     frame.Dispatcher.BeginInvoke(new ThreadStart(() =>
                     {
-                        frame.Navigate(new Uri("InstallingPageOne.xaml", UriKind.Relative), null, _transitionInfo); //切换Page
+                        frame.Navigate(new Uri("InstallingPageOne.xaml", UriKind.Relative), null, transitionInfo); //切换Page
                     }));
                     Thread.Sleep(5000);
 
                     frame.Dispatcher.BeginInvoke(new ThreadStart(() =>
                     {
-                        frame.Navigate(new Uri("InstallingPageTwo.xaml", UriKind.Relative), null, _transitionInfo); //切换Page
+                        frame.Navigate(new Uri("InstallingPageTwo.xaml", UriKind.Relative), null, transitionInfo); //切换Page
                     }));
                     Thread.Sleep(5000);
                 }
@@ -73,13 +73,13 @@ namespace DriveManager
 
             // Installation runs off the UI thread so the page keeps responding while pnputil
             // works.
-            thread2 = new Thread(new ThreadStart(() =>
+            installThread = new Thread(new ThreadStart(() =>
             {
                 InstallingDrivers();
             }));
 
-            thread.Start();
-            thread2.Start();
+            rotationThread.Start();
+            installThread.Start();
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace DriveManager
                 {
                     DriverName = s[0],
                     DriverTypeName = s[1],
-                    ProgressIndex = System.Convert.ToDouble(s[s.Length - 1].Split(':')[^1]),
-                    ProgressTotal = System.Convert.ToDouble(s[s.Length - 2].Split(':')[^1])
+                    ProgressIndex = Convert.ToDouble(s[s.Length - 1].Split(':')[^1]),
+                    ProgressTotal = Convert.ToDouble(s[s.Length - 2].Split(':')[^1])
                 };
                 p.WaitForExit();
                 p.Close();
