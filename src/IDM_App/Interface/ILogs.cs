@@ -13,9 +13,9 @@ namespace IDM_App.Interface
 
         void LogDriverInfo(string FileName);
 
-        void LogInfo(string FileName);
+        void LogInfo(string message);
 
-        void LogError(string FileName);
+        void LogError(string message);
 
         void LogShutdown();
 

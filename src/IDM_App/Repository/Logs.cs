@@ -11,8 +11,8 @@ namespace IDM_App.Repository
     {
         [DllImport("idm_cored.dll", EntryPoint = "LogInitialize", CharSet = CharSet.Auto)] static extern bool LogInitialized();
         [DllImport("idm_cored.dll", EntryPoint = "LogShutdown", CharSet = CharSet.Auto)] static extern void LogShutdowned();
-        [DllImport("idm_cored.dll", EntryPoint = "LogInfo", CharSet = CharSet.Auto)] static extern void LogInfoed(string Logs);
-        [DllImport("idm_cored.dll", EntryPoint = "LogError", CharSet = CharSet.Auto)] static extern void LogErrored(string Logs);
+        [DllImport("idm_cored.dll", EntryPoint = "LogInfo", CharSet = CharSet.Auto)] static extern void LogInfoed(string message);
+        [DllImport("idm_cored.dll", EntryPoint = "LogError", CharSet = CharSet.Auto)] static extern void LogErrored(string message);
 
         public bool OpenLogs(string FileName)
         {
@@ -27,13 +27,13 @@ namespace IDM_App.Repository
         {
             StaticLogInfoed(FileName);
         }
-        public void LogInfo(string FileName)
+        public void LogInfo(string message)
         {
-            StaticLogInfoed(FileName);
+            StaticLogInfoed(message);
         }
-        public void LogError(string FileName)
+        public void LogError(string message)
         {
-            StaticLogErrored(FileName);
+            StaticLogErrored(message);
         }
         public void LogShutdown()
         {
@@ -55,13 +55,13 @@ namespace IDM_App.Repository
         {
             LogShutdowned();
         }
-        static void StaticLogInfoed(string Logs)
+        static void StaticLogInfoed(string message)
         {
-            LogInfoed(Logs);
+            LogInfoed(message);
         }
-        static void StaticLogErrored(string Logs)
+        static void StaticLogErrored(string message)
         {
-            LogErrored(Logs);
+            LogErrored(message);
         }
     }
 }
